@@ -35,4 +35,8 @@ public partial class MoveCloud : MonoBehaviour
 			this.transform.localPosition = vector;
 		}
 	}
+
+	public Vector3 moveDir;
+
+	public float moveSpeed, moveSpan, random;
 }
