@@ -5,8 +5,8 @@ public class MusicSoundOnOff : MonoBehaviour
 {
 	private void Start()
 	{
-		this.musicVolume = (float)PlayerPrefs.GetInt("music_on", 1);
-		this.soundVolume = (float)PlayerPrefs.GetInt("sound_on", 1);
+		this.musicVolume = PlayerPrefs.GetInt("music_on", 1);
+		this.soundVolume = PlayerPrefs.GetInt("sound_on", 1);
 		// A stored 0 means off, so the button sprite is swapped to show the saved state.
 		if (this.musicVolume == 0.0)
 		{
@@ -20,7 +20,7 @@ public class MusicSoundOnOff : MonoBehaviour
 
 	public void SwitchMusic()
 	{
-		AudioSource component = GameObject.Find("BackgroundMusic").GetComponent<AudioSource>();
+		AudioSource backgroundMusic = GameObject.Find("BackgroundMusic").GetComponent<AudioSource>();
 		if (this.musicVolume == 0.0)
 		{
 			this.musicVolume = 1f;
@@ -34,11 +34,11 @@ public class MusicSoundOnOff : MonoBehaviour
 		if (this.musicVolume == 1.0)
 		{
 			// On means half volume, not full.
-			component.volume = 0.5f;
+			backgroundMusic.volume = 0.5f;
 		}
 		else
 		{
-			component.volume = 0f;
+			backgroundMusic.volume = 0f;
 		}
 	}
 
