@@ -19,6 +19,6 @@ public class ManagedAudioClip : Component
 		this.audioClip = c;
 		this.audioTag = t;
 		// Priority below 1 becomes 1: p = 0 or -3 gives 1f.
-		this.priority = ((p > 0) ? ((float)p) : 1f);
+		this.priority = (p > 0) ? p : 1f;
 	}
 }
