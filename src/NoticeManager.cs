@@ -35,20 +35,17 @@ public class NoticeManager : MonoBehaviour
 	{
 		yield return new WaitForSeconds(0.2f);
 		UIControlManager.instance.closePopup();
-		yield break;
 	}
 
 	public void setNoticeNoShow()
 	{
-		DateTime now = DateTime.Now;
 		// yyyyMMdd keeps text order the same as date order.
-		PlayerPrefs.SetString("NOTICE", now.ToString("yyyyMMdd"));
+		PlayerPrefs.SetString("NOTICE", DateTime.Now.ToString("yyyyMMdd"));
 	}
 
 	public string getNoticeNoShow()
 	{
-		string @string = PlayerPrefs.GetString("NOTICE", "20150101");
-		return @string;
+		return PlayerPrefs.GetString("NOTICE", "20150101");
 	}
 
 	public void checkNoShow()
